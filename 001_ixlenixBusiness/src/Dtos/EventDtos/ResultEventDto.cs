@@ -1,0 +1,16 @@
+namespace ixlenix.Business.Dtos.EventDtos;
+
+public class ResultEventDto
+{
+    public int Id { get; set; }
+    public string Title { get; set; }
+    public string ShortDescription { get; set; }
+    public string Content { get; set; }
+    public string ImageUrl { get; set; }
+    public DateTime EventDate { get; set; }
+    public string? Location { get; set; }
+    public bool IsFeatured { get; set; }
+    public bool IsPublished { get; set; }
+    public DateTime? CreatedAt { get; set; }
+    public DateTime? UpdatedAt { get; set; }
+}

@@ -1,0 +1,9 @@
+using ixlenix.DataAccess.Repositories.GenericRepositories;
+using ixlenix.Entities.Entities;
+
+namespace ixlenix.DataAccess.Repositories.ContactMessages
+{
+    public interface IContactMessageRepository : IGenericRepository<ContactMessage>
+    {
+    }
+}

@@ -23,7 +23,8 @@ var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddDbContext<AppDbContext>(options =>
     options.UseSqlite(builder.Configuration.GetConnectionString("DefaultConnection")));
 
-builder.Services.AddIdentity<IdentityUser, IdentityRole>()
+builder.Services.AddIdentityApiEndpoints<IdentityUser>()
+    .AddRoles<IdentityRole>()
     .AddEntityFrameworkStores<AppDbContext>();
 
 builder.Services.AddScoped<ICandidateProfileRepository, CandidateProfileRepository>();
@@ -53,9 +54,12 @@ using (var scope = app.Services.CreateScope())
     await DataSeeder.SeedAsync(context);
     await IdentitySeeder.SeedAsync(
         scope.ServiceProvider.GetRequiredService<UserManager<IdentityUser>>(),
-        scope.ServiceProvider.GetRequiredService<RoleManager<IdentityRole>>());
+        scope.ServiceProvider.GetRequiredService<RoleManager<IdentityRole>>(),
+        builder.Configuration["AdminUser:Email"],
+        builder.Configuration["AdminUser:Password"]);
 }
 
+app.MapIdentityApi<IdentityUser>();
 app.MapControllers();
 
 app.Run();

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using ixlenix.Business.Dtos.CandidateProfileDtos;
 using ixlenix.Business.Dtos.DutyDtos;
@@ -14,6 +15,9 @@ public class CandidateProfileTests : ApiTest
         Assert.Null(profile.UpdatedAt);
 
         profile.Title = "Meclis Adayı";
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.PutAsJsonAsync("api/CandidateProfiles", profile)).StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.DeleteAsync($"api/CandidateProfiles/{profile.Id}")).StatusCode);
+        Assert.Null((await _client.GetFromJsonAsync<ResultCandidateProfileDto>($"api/CandidateProfiles/{profile.Id}"))!.UpdatedAt);
         (await _client.PutAsJsonAsync("api/CandidateProfiles", profile)).EnsureSuccessStatusCode();
         var updated = (await _client.GetFromJsonAsync<ResultCandidateProfileDto>($"api/CandidateProfiles/{profile.Id}"))!;
         Assert.Equal("Meclis Adayı", updated.Title);

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using ixlenix.Business.Dtos.ContactMessageDtos;
 
@@ -11,8 +12,15 @@ public class ContactMessageTests : ApiTest
         foreach (var subject in new[] { "Merhaba", "Soru" })
         {
             var create = new CreateContactMessageDto { FullName = "Ayşe Yılmaz", Email = "ayse@example.com", Subject = subject, Message = "Selam" };
-            (await _client.PostAsJsonAsync("api/ContactMessages", create)).EnsureSuccessStatusCode();
+            (await _visitorClient.PostAsJsonAsync("api/ContactMessages", create)).EnsureSuccessStatusCode();
         }
+
+        (await _visitorClient.PostAsJsonAsync("register", new { email = "uye@example.com", password = "Uye.Sifre1" })).EnsureSuccessStatusCode();
+        var member = _factory.CreateClient();
+        member.DefaultRequestHeaders.Authorization = new("Bearer", await LoginAsync("uye@example.com", "Uye.Sifre1"));
+        Assert.Equal(HttpStatusCode.Forbidden, (await member.GetAsync("api/ContactMessages")).StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.GetAsync("api/ContactMessages/1")).StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.DeleteAsync("api/ContactMessages/1")).StatusCode);
 
         var messages = (await _client.GetFromJsonAsync<List<ResultContactMessageDto>>("api/ContactMessages"))!;
         Assert.Equal(new[] { "Merhaba", "Soru" }, messages.Select(x => x.Subject));

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using ixlenix.Business.Dtos.DutyDtos;
 
@@ -11,6 +12,7 @@ public class DutyTests : ApiTest
     [Fact]
     public async Task Duties_AreCreated_Listed_Read_Updated_AndDeleted()
     {
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.PostAsJsonAsync("api/Duties", NewDuty("Vakıf Başkanlığı"))).StatusCode);
         (await _client.PostAsJsonAsync("api/Duties", NewDuty("Vakıf Başkanlığı"))).EnsureSuccessStatusCode();
         (await _client.PostAsJsonAsync("api/Duties", NewDuty("Konfederasyon Başkanlığı"))).EnsureSuccessStatusCode();
 

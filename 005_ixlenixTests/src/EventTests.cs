@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using ixlenix.Business.Dtos.EventDtos;
 
@@ -14,6 +15,7 @@ public class EventTests : ApiTest
     [Fact]
     public async Task Events_AreCreated_Listed_Read_Updated_AndDeleted()
     {
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.PostAsJsonAsync("api/Events", NewEvent("Kadıköy"))).StatusCode);
         (await _client.PostAsJsonAsync("api/Events", NewEvent("Kadıköy"))).EnsureSuccessStatusCode();
 
         var events = (await _client.GetFromJsonAsync<List<ResultEventDto>>("api/Events"))!;
@@ -30,6 +32,7 @@ public class EventTests : ApiTest
         Assert.Equal(created.CreatedAt, updated.CreatedAt);
         Assert.NotNull(updated.UpdatedAt);
 
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.DeleteAsync($"api/Events/{created.Id}")).StatusCode);
         (await _client.DeleteAsync($"api/Events/{created.Id}")).EnsureSuccessStatusCode();
         Assert.Equal(12, (await _client.GetFromJsonAsync<List<ResultEventDto>>("api/Events"))!.Count);
     }

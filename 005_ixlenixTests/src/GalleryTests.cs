@@ -1,3 +1,4 @@
+using System.Net;
 using System.Net.Http.Json;
 using ixlenix.Business.Dtos.GalleryDtos;
 using ixlenix.Business.Dtos.GalleryImageDtos;
@@ -36,6 +37,7 @@ public class GalleryTests : ApiTest
         Assert.Equal(gallery.CreatedAt, updated.CreatedAt);
 
         await AddImageAsync(gallery.Id, "a.jpg");
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.DeleteAsync($"api/Galleries/{gallery.Id}")).StatusCode);
         (await _client.DeleteAsync($"api/Galleries/{gallery.Id}")).EnsureSuccessStatusCode();
         Assert.Single((await _client.GetFromJsonAsync<List<ResultGalleryDto>>("api/Galleries"))!);
         Assert.Empty((await _client.GetFromJsonAsync<List<ResultGalleryImageDto>>("api/GalleryImages"))!);
@@ -48,6 +50,8 @@ public class GalleryTests : ApiTest
         await CreateGalleryAsync("Meclis toplantısı");
         await AddImageAsync(1, "a.jpg");
         await AddImageAsync(1, "b.jpg");
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _visitorClient.PostAsJsonAsync("api/GalleryImages",
+            new CreateGalleryImageDto { GalleryId = 1, ImageUrl = "c.jpg", AltText = "Ofis", DisplayOrder = 1 })).StatusCode);
 
         var images = (await _client.GetFromJsonAsync<List<ResultGalleryImageDto>>("api/GalleryImages"))!;
         Assert.Equal(new[] { "a.jpg", "b.jpg" }, images.Select(x => x.ImageUrl));

@@ -15,6 +15,7 @@ public class StartTests : ApiTest
         using var scope = _factory.Services.CreateScope();
         var context = scope.ServiceProvider.GetRequiredService<AppDbContext>();
         var roleManager = scope.ServiceProvider.GetRequiredService<RoleManager<IdentityRole>>();
+        var userManager = scope.ServiceProvider.GetRequiredService<UserManager<IdentityUser>>();
 
         for (var run = 0; run < 2; run++)
         {
@@ -22,9 +23,10 @@ public class StartTests : ApiTest
             Assert.Equal(1, await context.Set<Duty>().CountAsync());
             Assert.Equal(12, await context.Set<Event>().CountAsync());
             Assert.Equal(1, await roleManager.Roles.CountAsync(x => x.Name == "Admin"));
+            Assert.Equal(AdminEmail, Assert.Single(await userManager.GetUsersInRoleAsync("Admin")).Email);
 
             await DataSeeder.SeedAsync(context);
-            await IdentitySeeder.SeedAsync(scope.ServiceProvider.GetRequiredService<UserManager<IdentityUser>>(), roleManager);
+            await IdentitySeeder.SeedAsync(userManager, roleManager, AdminEmail, AdminPassword);
         }
     }
 }

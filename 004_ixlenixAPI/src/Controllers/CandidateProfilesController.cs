@@ -1,5 +1,6 @@
 using ixlenix.Business.Dtos.CandidateProfileDtos;
 using ixlenix.Business.Services.CandidateProfileServices;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace ixlenix.API.Controllers;
@@ -28,6 +29,7 @@ public class CandidateProfilesController : ControllerBase
     }
 
     [HttpPut]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Update(ResultCandidateProfileDto update)
     {
         await _candidateProfileService.UpdateAsync(update);
@@ -35,6 +37,7 @@ public class CandidateProfilesController : ControllerBase
     }
 
     [HttpDelete("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Delete(int id)
     {
         await _candidateProfileService.DeleteAsync(id);

@@ -1,5 +1,6 @@
 using ixlenix.Business.Dtos.ContactMessageDtos;
 using ixlenix.Business.Services.ContactMessageServices;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace ixlenix.API.Controllers;
@@ -16,12 +17,14 @@ public class ContactMessagesController : ControllerBase
     }
 
     [HttpGet]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> GetAll()
     {
         return Ok(await _contactMessageService.GetAllAsync());
     }
 
     [HttpGet("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> GetById(int id)
     {
         return Ok(await _contactMessageService.GetByIdAsync(id));
@@ -35,6 +38,7 @@ public class ContactMessagesController : ControllerBase
     }
 
     [HttpPut]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Update(ResultContactMessageDto update)
     {
         await _contactMessageService.UpdateAsync(update);
@@ -42,6 +46,7 @@ public class ContactMessagesController : ControllerBase
     }
 
     [HttpDelete("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Delete(int id)
     {
         await _contactMessageService.DeleteAsync(id);

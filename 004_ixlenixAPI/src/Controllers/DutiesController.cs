@@ -1,5 +1,6 @@
 using ixlenix.Business.Dtos.DutyDtos;
 using ixlenix.Business.Services.DutyServices;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace ixlenix.API.Controllers;
@@ -28,6 +29,7 @@ public class DutiesController : ControllerBase
     }
 
     [HttpPost]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Create(CreateDutyDto create)
     {
         await _dutyService.CreateAsync(create);
@@ -35,6 +37,7 @@ public class DutiesController : ControllerBase
     }
 
     [HttpPut]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Update(ResultDutyDto update)
     {
         await _dutyService.UpdateAsync(update);
@@ -42,6 +45,7 @@ public class DutiesController : ControllerBase
     }
 
     [HttpDelete("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Delete(int id)
     {
         await _dutyService.DeleteAsync(id);

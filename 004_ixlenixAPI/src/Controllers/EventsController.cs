@@ -1,5 +1,6 @@
 using ixlenix.Business.Dtos.EventDtos;
 using ixlenix.Business.Services.EventServices;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace ixlenix.API.Controllers;
@@ -28,6 +29,7 @@ public class EventsController : ControllerBase
     }
 
     [HttpPost]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Create(CreateEventDto create)
     {
         await _eventService.CreateAsync(create);
@@ -35,6 +37,7 @@ public class EventsController : ControllerBase
     }
 
     [HttpPut]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Update(ResultEventDto update)
     {
         await _eventService.UpdateAsync(update);
@@ -42,6 +45,7 @@ public class EventsController : ControllerBase
     }
 
     [HttpDelete("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Delete(int id)
     {
         await _eventService.DeleteAsync(id);

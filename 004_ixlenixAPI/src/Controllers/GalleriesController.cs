@@ -1,5 +1,6 @@
 using ixlenix.Business.Dtos.GalleryDtos;
 using ixlenix.Business.Services.GalleryServices;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace ixlenix.API.Controllers;
@@ -28,6 +29,7 @@ public class GalleriesController : ControllerBase
     }
 
     [HttpPost]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Create(CreateGalleryDto create)
     {
         await _galleryService.CreateAsync(create);
@@ -35,6 +37,7 @@ public class GalleriesController : ControllerBase
     }
 
     [HttpPut]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Update(ResultGalleryDto update)
     {
         await _galleryService.UpdateAsync(update);
@@ -42,6 +45,7 @@ public class GalleriesController : ControllerBase
     }
 
     [HttpDelete("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Delete(int id)
     {
         await _galleryService.DeleteAsync(id);

@@ -1,5 +1,6 @@
 using ixlenix.Business.Dtos.GalleryImageDtos;
 using ixlenix.Business.Services.GalleryImageServices;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace ixlenix.API.Controllers;
@@ -28,6 +29,7 @@ public class GalleryImagesController : ControllerBase
     }
 
     [HttpPost]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Create(CreateGalleryImageDto create)
     {
         await _galleryImageService.CreateAsync(create);
@@ -35,6 +37,7 @@ public class GalleryImagesController : ControllerBase
     }
 
     [HttpPut]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Update(ResultGalleryImageDto update)
     {
         await _galleryImageService.UpdateAsync(update);
@@ -42,6 +45,7 @@ public class GalleryImagesController : ControllerBase
     }
 
     [HttpDelete("{id}")]
+    [Authorize(Roles = "Admin")]
     public async Task<IActionResult> Delete(int id)
     {
         await _galleryImageService.DeleteAsync(id);

@@ -7,7 +7,7 @@ using Microsoft.Data.Sqlite;
 
 namespace ixlenix.Tests;
 
-// Starts the program as it is joined, on its own temporary SQLite file; _client is signed in as the seeded admin.
+// Starts the program on its own temporary SQLite file; _client is signed in as the seeded admin.
 public abstract class ApiTest : IAsyncLifetime, IDisposable
 {
     protected const string AdminEmail = "admin@example.com";
